@@ -235,7 +235,7 @@ namespace NXFreeZIPArchiver
 		{
 			this.SetLblType("DECOMPRESSING...");
 			
-			ZipFile ZFile = Ionic.Zip.ZipFile.Read(this.FileName, Encoding.GetEncoding(866));
+			ZipFile ZFile = Ionic.Zip.ZipFile.Read(this.FileName, new ReadOptions { Encoding = Encoding.GetEncoding(866) });
 			ZFile.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(this.NXOnExtract);
 			
 			_entriesToZip = ZFile.Entries.Count;
