@@ -15,7 +15,7 @@ check() { # name, command...
 }
 run() { MONO_IOMAP=all timeout 60 mono "$EXE" "$@" >>"$T/log" 2>&1; }
 start() { run "$@" & PID=$!; }
-ended() { timeout 20 tail --pid=$PID -f /dev/null; }
+ended() { timeout ${1:-20} tail --pid=$PID -f /dev/null; } # seconds
 win() { # waits for a window whose title matches $1
 	local i w
 	for i in $(seq 150); do
@@ -70,7 +70,8 @@ b = open('$T/5/bad.zip', 'rb').read().replace(b'AAAA', b'AAAB', 1)
 open('$T/5/bad.zip', 'wb').write(b)"
 start "$T/5/bad.zip"
 box=$(win "Decompressing failed") && xdotool windowfocus "$box" key Return
-check "corrupted zip reported" bash -c '[ -n "$0" ] && timeout 20 tail --pid=$1 -f /dev/null' "$box" $PID
+ended; rc=$?
+check "corrupted zip reported" [ -n "$box" -a $rc = 0 ]
 
 # A large file, so that the window stays while the links are clicked.
 mkdir -p "$T/6/big"; head -c 120000000 /dev/urandom > "$T/6/big/big.bin"
@@ -81,7 +82,8 @@ bigjob() { # x, y: clicks the form there while it compresses the large file
 
 # 6. The exit link cancels the job: the program ends, no zip.
 bigjob 336 14
-check "exit link cancels" bash -c 'timeout 10 tail --pid=$0 -f /dev/null && [ "$(ls $1)" = big ]' $PID "$T/6"
+ended 10; rc=$?
+check "exit link cancels" [ $rc = 0 -a "$(ls "$T/6")" = big ]
 
 # 7. The minimize link hides the window; the job still finishes.
 bigjob 320 14; sleep 0.5
