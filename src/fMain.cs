@@ -73,8 +73,14 @@ namespace NXFreeZIPArchiver
 			this.BackColor = System.Drawing.Color.Magenta;
 			this.TransparencyKey = System.Drawing.Color.Magenta;
 			
-			//Start TELLETRA process.
+			//Start TELLETRA process once the form is loaded.
 			this.cuThread = new Thread(new ThreadStart(this.NXProcess));
+			this.Load += new System.EventHandler(this.fMain_Load);
+		}
+
+		//The form's handle exists from here on, so the process thread can invoke it.
+		private void fMain_Load(object sender, System.EventArgs e)
+		{
 			this.cuThread.Start();
 		}
 
@@ -212,40 +218,51 @@ namespace NXFreeZIPArchiver
 				FullPath = zippath + (FileCounter > 0 ?  " [" + FileCounter.ToString() + "]" : "") + ".zip";
 			}
 
-			ZipFile ZFile = new ZipFile(FullPath);
-			ZFile.SaveProgress += new EventHandler<SaveProgressEventArgs>(this.NXOnCompressing);
-			ZFile.ProvisionalAlternateEncoding = Encoding.GetEncoding(866);
-			ZFile.Comment = "Compressed by TELLETRA Free Simple ZIP Archiver (http://www.vendor.example/)";
+			try
+			{
+				using (ZipFile ZFile = new ZipFile(FullPath))
+				{
+					ZFile.SaveProgress += new EventHandler<SaveProgressEventArgs>(this.NXOnCompressing);
+					ZFile.ProvisionalAlternateEncoding = Encoding.GetEncoding(866);
+					ZFile.Comment = "Compressed by TELLETRA Free Simple ZIP Archiver (http://www.vendor.example/)";
 
-			ZFile.CompressionLevel = CompressionLevel.Level8;
+					ZFile.CompressionLevel = CompressionLevel.Level8;
 
-			if( isFolder) {
-				ZFile.AddDirectory(this.FileName, selected);
-			} else {
-				ZFile.AddFile(FileName, "");
+					if( isFolder) {
+						ZFile.AddDirectory(this.FileName, selected);
+					} else {
+						ZFile.AddFile(FileName, "");
+					}
+
+					this._saveCanceled = false;
+					this._nFilesCompleted = 0;
+					this._entriesToZip = ZFile.EntryFileNames.Count;
+					ZFile.Save();
+				}
 			}
-
-			this._saveCanceled = false;
-			this._nFilesCompleted = 0;
-			this._entriesToZip = ZFile.EntryFileNames.Count;
-			ZFile.Save();
+			catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
+			{
+				MessageBox.Show("Compressing stopped:\r\n" + exception.Message, "Compressing failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
 		}
 
 		private void NXDecompress()
 		{
 			this.SetLblType("DECOMPRESSING...");
 			
-			ZipFile ZFile = Ionic.Zip.ZipFile.Read(this.FileName, new ReadOptions { Encoding = Encoding.GetEncoding(866) });
-			ZFile.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(this.NXOnExtract);
-			
-			_entriesToZip = ZFile.Entries.Count;
-			_saveCanceled = false;
-			_nFilesCompleted = 0;
 			try
 			{
-				ZFile.ExtractAll(Path.GetDirectoryName(this.FileName), Ionic.Zip.ExtractExistingFileAction.InvokeExtractProgressEvent);
+				using (ZipFile ZFile = Ionic.Zip.ZipFile.Read(this.FileName, new ReadOptions { Encoding = Encoding.GetEncoding(866) }))
+				{
+					ZFile.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(this.NXOnExtract);
+					
+					_entriesToZip = ZFile.Entries.Count;
+					_saveCanceled = false;
+					_nFilesCompleted = 0;
+					ZFile.ExtractAll(Path.GetDirectoryName(this.FileName), Ionic.Zip.ExtractExistingFileAction.InvokeExtractProgressEvent);
+				}
 			}
-			catch (Ionic.Zip.ZipException exception)
+			catch (Exception exception) when (exception is Ionic.Zip.ZipException || exception is IOException || exception is UnauthorizedAccessException)
 			{
 				MessageBox.Show("Decompressing stopped:\r\n" + exception.Message, "Decompressing failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -264,11 +281,12 @@ namespace NXFreeZIPArchiver
 		public void SetLblStatus()
 		{
 			//Update totalPB.
-			double totalPercent = (double) this._nFilesCompleted / (double) this._entriesToZip;
-			double currProgress = (double) this.currPB.Value / (double) this.currPB.Maximum;
+			//An archive with no entries is done, an entry of zero bytes has no progress of its own.
+			double totalPercent = (this._entriesToZip > 0) ? (double) this._nFilesCompleted / (double) this._entriesToZip : 1;
+			double currProgress = (this.currPB.Maximum > 0) ? (double) this.currPB.Value / (double) this.currPB.Maximum : 0;
 			if( currProgress >= 1) currProgress = 0;
 			
-			double currPercent  = (double)1/this._entriesToZip * currProgress;
+			double currPercent  = (this._entriesToZip > 0) ? (double)1/this._entriesToZip * currProgress : 0;
 			double histPercent  = totalPercent + currPercent;
 			if( histPercent >= 1 ) histPercent = 1;
 			

@@ -39,6 +39,13 @@ names = sorted(i.filename.encode('cp437').decode('cp866') for i in z.infolist())
 assert names == ['docs/', 'docs/a.txt', 'docs/sub/', 'docs/sub/файл.txt'], names
 assert z.comment.startswith(b'Compressed by') and z.testzip() is None"
 
+# 1b. A file that can't be read (a dangling link): the failure box, the program ends after OK, no zip.
+mkdir -p "$T/1b/docs"; echo one > "$T/1b/docs/a.txt"; ln -s "$T/none" "$T/1b/docs/gone.txt"
+start "$T/1b/docs"
+box=$(win "Compressing failed") && xdotool windowfocus "$box" key Return
+ended; rc=$?
+check "unreadable file reported" [ -n "$box" -a $rc = 0 -a "$(ls "$T/1b")" = docs ]
+
 # 2. A single file: <name>.zip holding it at the top; again: <name> [1].zip.
 mkdir "$T/2"; echo content > "$T/2/note.txt"
 run "$T/2/note.txt"; run "$T/2/note.txt"
@@ -46,11 +53,13 @@ check "file compressed, then [1]" pyzip "$T/2/note [1].zip" "
 assert z.namelist() == ['note.txt'] and z.read('note.txt') == b'content\n'
 assert zipfile.ZipFile('$T/2/note.zip').read('note.txt') == b'content\n'"
 
-# 3. A .zip, also as .ZIP: extracted beside it.
+# 3. A .zip, also as .ZIP: extracted beside it; an empty one ends well.
 mkdir -p "$T/3/a" "$T/3/b"
 mkzip "$T/3/a/pack.zip" "x/one.txt=first" "two.txt=second"; cp "$T/3/a/pack.zip" "$T/3/b/PACK.ZIP"
 run "$T/3/a/pack.zip"; run "$T/3/b/PACK.ZIP"
 check "zip extracted" bash -c '[ "$(cat $0/a/x/one.txt $0/b/two.txt)" = firstsecond ]' "$T/3"
+mkzip "$T/3/empty.zip"
+check "empty zip extracted" run "$T/3/empty.zip"
 
 # 4. Extracting over a file: the question box answered Yes, then No.
 for answer in Yes No; do
@@ -62,16 +71,20 @@ for answer in Yes No; do
 	check "overwrite answered $answer" grep -qx $expect "$T/4$answer/a.txt"
 done
 
-# 5. A corrupted entry (CRC mismatch): the failure box, and the program ends after OK.
-mkdir "$T/5"; python3 -c "
+# 5. A corrupted entry (CRC mismatch), a file that is no zip, an entry whose folder
+# is a file: the failure box, and the program ends after OK.
+mkdir -p "$T/5/crc" "$T/5/text" "$T/5/x"; python3 -c "
 import zipfile
-zipfile.ZipFile('$T/5/bad.zip', 'w').writestr('d.txt', 'A' * 1000)
-b = open('$T/5/bad.zip', 'rb').read().replace(b'AAAA', b'AAAB', 1)
-open('$T/5/bad.zip', 'wb').write(b)"
-start "$T/5/bad.zip"
-box=$(win "Decompressing failed") && xdotool windowfocus "$box" key Return
-ended; rc=$?
-check "corrupted zip reported" [ -n "$box" -a $rc = 0 ]
+zipfile.ZipFile('$T/5/crc/bad.zip', 'w').writestr('d.txt', 'A' * 1000)
+b = open('$T/5/crc/bad.zip', 'rb').read().replace(b'AAAA', b'AAAB', 1)
+open('$T/5/crc/bad.zip', 'wb').write(b)"
+echo text > "$T/5/text/bad.zip"; echo file > "$T/5/x/d"; mkzip "$T/5/x/bad.zip" "d/e.txt=e"
+for kind in crc text x; do
+	start "$T/5/$kind/bad.zip"
+	box=$(win "Decompressing failed") && xdotool windowfocus "$box" key Return
+	ended; rc=$?
+	check "broken zip reported ($kind)" [ -n "$box" -a $rc = 0 ]
+done
 
 # A large file, so that the window stays while the links are clicked.
 mkdir -p "$T/6/big"; head -c 120000000 /dev/urandom > "$T/6/big/big.bin"
