@@ -425,7 +425,7 @@ namespace NXFreeZIPArchiver
 			}
 		}
 
-		private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void btnMinimize_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			this.Hide();
 			TrayIcon.ShowBalloonTip(3000);
@@ -552,7 +552,7 @@ namespace NXFreeZIPArchiver
 			this.btnMinimize.Name = "btnMinimize";
 			this.btnMinimize.TabStop = true;
 			this.btnMinimize.VisitedLinkColor = System.Drawing.Color.LightGray;
-			this.btnMinimize.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+			this.btnMinimize.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.btnMinimize_LinkClicked);
 			// 
 			// TrayIcon
 			// 
