@@ -44,7 +44,7 @@ namespace NXFreeZIPArchiver
 		protected Font TitleFont;
 
 		protected string FileName = "";
-		protected Thread cuThread;//TELLETRA Process thread
+		protected Thread processThread;//TELLETRA Process thread
 
 		protected bool CanClose = true;
 		protected bool _saveCanceled;
@@ -74,14 +74,14 @@ namespace NXFreeZIPArchiver
 			this.TransparencyKey = System.Drawing.Color.Magenta;
 			
 			//Start TELLETRA process once the form is loaded.
-			this.cuThread = new Thread(new ThreadStart(this.NXProcess));
+			this.processThread = new Thread(new ThreadStart(this.NXProcess));
 			this.Load += new System.EventHandler(this.fMain_Load);
 		}
 
 		//The form's handle exists from here on, so the process thread can invoke it.
 		private void fMain_Load(object sender, System.EventArgs e)
 		{
-			this.cuThread.Start();
+			this.processThread.Start();
 		}
 
 		//Prepare Brushes and Figures
