@@ -54,10 +54,10 @@ namespace NXFreeZIPArchiver
 		protected bool _overwriteAsked;
 		protected bool _overwrite;
 
-		public delegate void SaveSetLblType(string value);
+		public delegate void SetLblTypeCallback(string value);
 
-		private delegate void SaveNXOnCompressing(object sender, SaveProgressEventArgs e);
-		private delegate void SaveNXOnExtract(object sender, ExtractProgressEventArgs e);
+		private delegate void NXOnCompressingCallback(object sender, SaveProgressEventArgs e);
+		private delegate void NXOnExtractCallback(object sender, ExtractProgressEventArgs e);
 
 		public fMain(string aFileName)
 		{
@@ -188,7 +188,7 @@ namespace NXFreeZIPArchiver
 		{
 			if (this.lblType.InvokeRequired)
 			{
-				this.lblType.Invoke(new SaveSetLblType(this.SetLblType), new object[1] { value } );
+				this.lblType.Invoke(new SetLblTypeCallback(this.SetLblType), new object[1] { value } );
 				return;
 			}
 			this.lblType.Text = value;
@@ -304,7 +304,7 @@ namespace NXFreeZIPArchiver
 			int i;
 			if (this.totalPB.InvokeRequired)
 			{
-				this.totalPB.Invoke(new SaveNXOnCompressing(this.NXOnCompressing), new object[] { sender, e });
+				this.totalPB.Invoke(new NXOnCompressingCallback(this.NXOnCompressing), new object[] { sender, e });
 			}
 			else
 			{
@@ -357,7 +357,7 @@ namespace NXFreeZIPArchiver
 			
 			if (this.totalPB.InvokeRequired)
 			{
-				this.totalPB.Invoke(new SaveNXOnExtract(this.NXOnExtract), new object[] { sender, e });
+				this.totalPB.Invoke(new NXOnExtractCallback(this.NXOnExtract), new object[] { sender, e });
 			}
 			else
 			{
