@@ -300,7 +300,7 @@ namespace NXFreeZIPArchiver
 		
 		private void NXOnCompressing(object sender, SaveProgressEventArgs e)
 		{
-			long curbT;
+			long totalBytes;
 			int i;
 			if (this.totalPB.InvokeRequired)
 			{
@@ -322,14 +322,14 @@ namespace NXFreeZIPArchiver
 						if( this.currPB.Maximum == 1) 
 						{							
 							//Determine Max Progress value.
-							curbT = e.TotalBytesToTransfer;
+							totalBytes = e.TotalBytesToTransfer;
 							this._maxFactor = 0;
-							while (curbT > 0x7FFFFFFFL)
+							while (totalBytes > int.MaxValue)
 							{
-								curbT = curbT >> 1;
+								totalBytes = totalBytes >> 1;
 								this._maxFactor++;
 							}
-							this.currPB.Maximum = (int) curbT;
+							this.currPB.Maximum = (int) totalBytes;
 						}
 						i = (int) (e.BytesTransferred >> this._maxFactor);
 						this.SetCurrPB((i > this.currPB.Maximum) ? this.currPB.Maximum : i);						
@@ -353,7 +353,7 @@ namespace NXFreeZIPArchiver
 		{
 			DialogResult answer;
 			int i;
-			long curbT;
+			long totalBytes;
 			
 			if (this.totalPB.InvokeRequired)
 			{
@@ -396,14 +396,14 @@ namespace NXFreeZIPArchiver
 						if( this.currPB.Maximum == 1) 
 						{							
 							//Determine Max Progress value.
-							curbT = e.TotalBytesToTransfer;
+							totalBytes = e.TotalBytesToTransfer;
 							this._maxFactor = 0;
-							while (curbT > 0x7FFFFFFFL)
+							while (totalBytes > int.MaxValue)
 							{
-								curbT = curbT >> 1;
+								totalBytes = totalBytes >> 1;
 								this._maxFactor++;
 							}
-							this.currPB.Maximum = (int) curbT;
+							this.currPB.Maximum = (int) totalBytes;
 						}
 						i = (int) (e.BytesTransferred >> this._maxFactor);
 						this.SetCurrPB((i > this.currPB.Maximum) ? this.currPB.Maximum : i);
