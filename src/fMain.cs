@@ -188,7 +188,7 @@ namespace NXFreeZIPArchiver
 		{
 			if (this.lblType.InvokeRequired)
 			{
-				this.lblType.Invoke(new SetLblTypeCallback(this.SetLblType), new object[1] { value } );
+				this.lblType.Invoke(new SetLblTypeCallback(this.SetLblType), new object[] { value } );
 				return;
 			}
 			this.lblType.Text = value;
@@ -252,17 +252,17 @@ namespace NXFreeZIPArchiver
 			
 			try
 			{
-				using (ZipFile ZFile = Ionic.Zip.ZipFile.Read(this.FileName, new ReadOptions { Encoding = Encoding.GetEncoding(866) }))
+				using (ZipFile ZFile = ZipFile.Read(this.FileName, new ReadOptions { Encoding = Encoding.GetEncoding(866) }))
 				{
 					ZFile.ExtractProgress += new EventHandler<ExtractProgressEventArgs>(this.NXOnExtract);
 					
 					_entriesToZip = ZFile.Entries.Count;
 					_saveCanceled = false;
 					_nFilesCompleted = 0;
-					ZFile.ExtractAll(Path.GetDirectoryName(this.FileName), Ionic.Zip.ExtractExistingFileAction.InvokeExtractProgressEvent);
+					ZFile.ExtractAll(Path.GetDirectoryName(this.FileName), ExtractExistingFileAction.InvokeExtractProgressEvent);
 				}
 			}
-			catch (Exception exception) when (exception is Ionic.Zip.ZipException || exception is IOException || exception is UnauthorizedAccessException)
+			catch (Exception exception) when (exception is ZipException || exception is IOException || exception is UnauthorizedAccessException)
 			{
 				MessageBox.Show("Decompressing stopped:\r\n" + exception.Message, "Decompressing failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
@@ -282,15 +282,15 @@ namespace NXFreeZIPArchiver
 		{
 			//Update totalPB.
 			//An archive with no entries is done, an entry of zero bytes has no progress of its own.
-			double totalPercent = (this._entriesToZip > 0) ? (double) this._nFilesCompleted / (double) this._entriesToZip : 1;
-			double currProgress = (this.currPB.Maximum > 0) ? (double) this.currPB.Value / (double) this.currPB.Maximum : 0;
+			double totalPercent = (this._entriesToZip > 0) ? (double) this._nFilesCompleted / this._entriesToZip : 1;
+			double currProgress = (this.currPB.Maximum > 0) ? (double) this.currPB.Value / this.currPB.Maximum : 0;
 			if( currProgress >= 1) currProgress = 0;
 			
-			double currPercent  = (this._entriesToZip > 0) ? (double)1/this._entriesToZip * currProgress : 0;
+			double currPercent  = (this._entriesToZip > 0) ? 1.0 / this._entriesToZip * currProgress : 0;
 			double histPercent  = totalPercent + currPercent;
 			if( histPercent >= 1 ) histPercent = 1;
 			
-			int tPercent = (int) Math.Round( (double)histPercent * 100 );
+			int tPercent = (int) Math.Round( histPercent * 100 );
 			this.totalPB.Value = tPercent;
 			this.lblStatus.Text = tPercent.ToString() + "%";
 			
